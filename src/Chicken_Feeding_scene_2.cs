@@ -32,8 +32,8 @@ public class chicken_feeding_scene_2 : MonoBehaviour {
 		
 		yield return new WaitForSeconds(1f);
 		
-		// hen11 takes 15 seconds, and hen22 starts 4 seconds later for 20 seconds, so hen22 is
-		// still moving when the scene changes.
+		// hen11 takes 15 seconds, and hen22 starts 4 seconds later for 20 seconds, which the
+		// waits below cover: 4 + 14 + 2 = 20.
 		iTween.MoveTo(GameObject.Find("hen11"),
 				iTween.Hash("x", 8.1f, "islocal", true, "time", 15f, "easeType", iTween.EaseType.linear));
 
@@ -42,8 +42,7 @@ public class chicken_feeding_scene_2 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("hen22"),
 				iTween.Hash("x", 16.87f, "islocal", true, "time", 20f, "easeType", iTween.EaseType.linear));
 		
-		// After 4 + 14 = 18 seconds "night" starts, but LoadLevel is called in the same frame, so
-		// the fade is cut short.
+		// After 4 + 14 = 18 seconds "night" starts, and gets 2 seconds before the next scene loads.
 		yield return new WaitForSeconds(14f);
 		
 		(GameObject.Find("black").GetComponent("Animator") as Animator).enabled = true;
@@ -51,6 +50,7 @@ public class chicken_feeding_scene_2 : MonoBehaviour {
 		(GameObject.Find("black").GetComponent("Animator") as Animator).Play ("night");
 		(GameObject.Find("black").GetComponent("Animator") as Animator).enabled = true;
 		
+		yield return new WaitForSeconds(2f);
 		Application.LoadLevel("chicken_feeding_scene_3");
 		
 	}

@@ -106,9 +106,7 @@ public class bus_collider : MonoBehaviour {
 				GameObject.Find ("hen_1").GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("hen_1").GetComponent<Animator> ().enabled = false;
 				GameObject.Find("hen_1").GetComponent<Animator>().Rebind();
-				// hen_1 reuses the "hen_2vib" clip, so its Animator must contain a state with that
-				// name.
-				GameObject.Find ("hen_1").GetComponent<Animator> ().Play ("hen_2vib");
+				GameObject.Find ("hen_1").GetComponent<Animator> ().Play ("hen_1vib");
 				GameObject.Find ("hen_1").GetComponent<Animator> ().enabled = true;
 			}
 			if (col.gameObject.transform.name == "hen_1") {

@@ -315,7 +315,7 @@ public class chicken_masala_scene:MonoBehaviour
 
 		yield return new WaitForSeconds(1f);
 
-		torvatro.Config.play_sound("belt_s",1);
+		torvatro.Config.play_sound("belt_s",0);
 
 		GameObject.Find("bolt_1").GetComponent<Animator>().enabled=false;
 		GameObject.Find("bolt_2").GetComponent<Animator>().enabled=false;
@@ -361,7 +361,7 @@ public class chicken_masala_scene:MonoBehaviour
 
 	}
 	/// <summary>
-	/// Same pattern as salt_Off. Here the bolts are stopped 0.6 s into the 1 s move to x 3.764.
+	/// Same pattern as salt_Off. The bolts are stopped when the 1 s move to x 3.764 ends.
 	/// </summary>
 	IEnumerator red_Off()
 	{
@@ -395,7 +395,7 @@ public class chicken_masala_scene:MonoBehaviour
 
 		iTween.MoveTo(GameObject.Find("piece_1"),iTween.Hash("x",3.764f,"islocal",true,"time",1.0f,"easeType",iTween.EaseType.linear));
 
-		yield return new WaitForSeconds(0.6f);
+		yield return new WaitForSeconds(1f);
 		GameObject.Find("bolt_1").GetComponent<Animator>().enabled=false;
 		GameObject.Find("bolt_2").GetComponent<Animator>().enabled=false;
 		GameObject.Find("bolt_3").GetComponent<Animator>().enabled=false;

@@ -253,9 +253,7 @@ public class dough_making_scene : MonoBehaviour
         GameObject.Find("oil_btn_off").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("oil_btn_light").GetComponent<SpriteRenderer>().enabled = false;
         iTween.MoveTo(GameObject.Find("oil_btn_off"), iTween.Hash("x", -0.3460f, "y", -0.5930f, "islocal", true, "time", 0.1f, "easeType", iTween.EaseType.linear));
-        // The lit-off sprite is named "oil_btn_light_off", not the "milk_btn_off_light" pattern.
-        // The scene object must carry exactly this name.
-        GameObject.Find("oil_btn_light_off").GetComponent<SpriteRenderer>().enabled = true;
+        GameObject.Find("oil_btn_off_light").GetComponent<SpriteRenderer>().enabled = true;
         GameObject.Find("oil_mixer").GetComponent<Animator>().enabled = false;
         Config.action_particle("oil_part", 0);
         Config.play_sound("droping_s", 0);

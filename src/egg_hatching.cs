@@ -8,7 +8,7 @@ using torvatro;
 /// </summary>
 public class egg_hatching : MonoBehaviour {
 	/// <summary>
-	/// Indexed by i; needs at least 20 sprites, since temp_inc can raise i to 19.
+	/// Indexed by i; needs at least 19 sprites, since temp_inc stops at 18.
 	/// </summary>
 	public Sprite[] temp_counter;
 	/// <summary>
@@ -50,9 +50,9 @@ public class egg_hatching : MonoBehaviour {
 	}
 	public IEnumerator temp_inc()
 	{
-		// Stepping from 18 lands on 19, so the temperature can go one step past the unlock value
-		// of 18.
-		if (i >=0 && i <= 18) {
+		// The temperature steps up to its unlock value of 18 and stops there, as humi_inc stops at
+		// 8.
+		if (i >=0 && i <= 17) {
 			i = i + 1;
 			Debug.Log (i);
 			GameObject.Find ("temp_count").GetComponent<SpriteRenderer> ().sprite = temp_counter [i];
@@ -227,9 +227,7 @@ public class egg_hatching : MonoBehaviour {
 		GameObject.Find ("black").GetComponent<Animator> ().enabled = true;
 		yield return new WaitForSeconds(3f);
 		
-		iTween.MoveTo (GameObject.Find ("day_20"), iTween.Hash ("y",0.66f, "islocal", true , "time", 0.1f, "easeType", iTween.EaseType.linear));
-		// The wait stays 0.7 s although this tween runs only 0.1 s, so the sound still comes at
-		// the same point in the cycle.
+		iTween.MoveTo (GameObject.Find ("day_20"), iTween.Hash ("y",0.66f, "islocal", true , "time", 0.7f, "easeType", iTween.EaseType.linear));
 		yield return new WaitForSeconds(0.7f);
 		Config.play_sound( "day_tweenty" , 1);
 		

@@ -127,11 +127,11 @@ public class slaughtring_collider : MonoBehaviour
 
 				Destroy(GameObject.Find("hen_2").GetComponent<Drag>());
 
-				// Same entry as the first bird, but the descent ends at x -0.93 and the wait
-				// equals the 1 s tween with no extra pause.
+				// Same entry and descent as the first bird, but the wait equals the 1 s tween with
+				// no extra pause.
 				iTween.MoveTo(GameObject.Find("hen_2"), iTween.Hash("x", -0.45f, "y",0.58f, "islocal", true,"time", 0.1f, "easeType", iTween.EaseType.linear));
 				yield return new WaitForSeconds(0.1f);
-				iTween.MoveTo(GameObject.Find("hen_2"), iTween.Hash("x", -0.93f, "y",-0.81f, "islocal", true,"time", 1f, "easeType", iTween.EaseType.linear));
+				iTween.MoveTo(GameObject.Find("hen_2"), iTween.Hash("x", -0.45f, "y",-0.81f, "islocal", true,"time", 1f, "easeType", iTween.EaseType.linear));
 				yield return new WaitForSeconds(1f);
 				iTween.MoveTo(GameObject.Find("f6"), iTween.Hash("x", 0.15f, "y", -2.63f, "islocal", true,"time", 1f, "easeType", iTween.EaseType.linear));
 				yield return new WaitForSeconds(0.5f);

@@ -55,13 +55,13 @@ public class wheat_granding_scene : MonoBehaviour {
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("convent_belt").GetComponent<Animator>().enabled = true;
 		yield return new WaitForSeconds(0.3f);
-		// light7 is not in this list, so it is never turned on by this sequence.
 		GameObject.Find("light1").GetComponent<SpriteRenderer>().enabled=true;
 		GameObject.Find("light2").GetComponent<SpriteRenderer>().enabled=true;
 		GameObject.Find("light3").GetComponent<SpriteRenderer>().enabled=true;
 		GameObject.Find("light4").GetComponent<SpriteRenderer>().enabled=true;
 		GameObject.Find("light5").GetComponent<SpriteRenderer>().enabled=true;
 		GameObject.Find("light6").GetComponent<SpriteRenderer>().enabled=true;
+		GameObject.Find("light7").GetComponent<SpriteRenderer>().enabled=true;
 		GameObject.Find("light8").GetComponent<SpriteRenderer>().enabled=true;
 		GameObject.Find("light9").GetComponent<SpriteRenderer>().enabled=true;
 		GameObject.Find("light10").GetComponent<SpriteRenderer>().enabled=true;
