@@ -93,20 +93,14 @@ namespace UnityEngine
 			components.Remove(component);
 			Player.behaviours.Remove(component as MonoBehaviour);
 		}
-
-		public void SendMessage(string methodName)
-		{
-			foreach (var behaviour in components.OfType<MonoBehaviour>().ToList())
-				Player.Call(behaviour, methodName);
-		}
 	}
 
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
-		public override string name { get => gameObject.name; set => gameObject.name = value; }
-		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+		public override string name => gameObject.name;
+		public string tag => gameObject.tag;
 
 		internal virtual string State() => "";
 	}
@@ -277,8 +271,6 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		Backspace = 8,
-		Return = 13,
 		Escape = 27,
 		Space = 32,
 	}
