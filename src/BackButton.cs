@@ -10,9 +10,8 @@ public class BackButton : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// GetKey is true on every frame the key is held, so a held Escape starts a new async load
-		// each frame until the scene switches.
-		if (Input.GetKey (KeyCode.Escape)) {
+		// GetKeyDown is true only on the frame Escape goes down, so a held key starts one load.
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			SceneManager.LoadSceneAsync (goToScene, LoadSceneMode.Single);
 		}
 

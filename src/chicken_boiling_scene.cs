@@ -33,23 +33,22 @@ public class chicken_boiling_scene : MonoBehaviour {
 	}
 
 	void Update(){
-		// The step is a fixed 0.01 per frame, not Time.deltaTime, so the countdown speed depends
-		// on frame rate; at 60 fps 10 takes about 16.7 s.
+		// The step is the frame's time, so 10 takes 10 s at any frame rate.
 		if (stop && time>=0.01) {
-			time -= 0.01f;
+			time -= Time.deltaTime;
 			textArea.text = time.ToString ();
 		}
-		// Once time reaches zero this branch runs every later frame, calling Play on "timer" again
-		// each time.
-		if (time <= 0) {
+		// Once time reaches zero this branch runs once: timer keeps it from playing "timer" again
+		// each later frame.
+		if (time <= 0 && !timer) {
 			Debug.Log ("soundplay");
 			timer = true;
 			torvatro.Config.play_sound ("timer", 1);
 		}
 	}
 	/// <summary>
-	/// Lights the stove, turns the knob, then boils; the scene change is on a fixed 17.5 s wait,
-	/// not on the displayed countdown.
+	/// Lights the stove, turns the knob, then boils; the scene change is on a fixed 10 s wait, as
+	/// long as the displayed countdown.
 	/// </summary>
 	IEnumerator start_timer()
 	{
@@ -69,8 +68,8 @@ public class chicken_boiling_scene : MonoBehaviour {
 		torvatro.Config.play_sound ("boiling_s", 1);
 		// Setting stop starts the countdown in Update.
 		stop = true;
-		// 17.5 s plus 1.5 s below gives 19 s of boiling before moving on to scene 14.
-		yield return new WaitForSeconds (17.5f);
+		// The bell rings as the countdown ends, and scene 14 follows 1.5 s later.
+		yield return new WaitForSeconds (10f);
 		torvatro.Config.action_particle ("hit_2", 1);
 		torvatro.Config.play_sound ("bell_s", 1);
 		torvatro.Config.play_sound ("fire_s", 0);

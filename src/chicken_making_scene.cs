@@ -61,13 +61,12 @@ public class chicken_making_scene : MonoBehaviour {
 	
 	void Update () {
 		
-		// Ticks 0.01 per frame, not per second, so at 60 fps the 20 goes down in about 33 seconds
-		// and depends on frame rate.
+		// Ticks by the frame's time, so the 20 goes down in 20 seconds at any frame rate.
 		if(stop && time >= 0.01)
 		{
-			time-=0.01f;
-			// Float steps of 0.01 give long decimals in the text, and the count stops once time
-			// drops below 0.01.
+			time-=Time.deltaTime;
+			// Float steps give long decimals in the text, and the count stops once time drops below
+			// 0.01.
 			textArea.text = ""+time;
 		}
 
@@ -110,9 +109,8 @@ public class chicken_making_scene : MonoBehaviour {
 		(GameObject.Find("grilled_piece_1").GetComponent("Animator") as Animator).enabled = true;
 		(GameObject.Find("grilled_piece_2").GetComponent("Animator") as Animator).enabled = true;
 		
-		// Keeps the fire running for 34.2 seconds, close to how long the frame-based countdown
-		// takes at about 60 fps.
-		yield return new WaitForSeconds(34.2f);
+		// Keeps the fire running as long as the 20 second countdown.
+		yield return new WaitForSeconds(20f);
 		
 		Config.play_sound("bell", 1);
 		Config.play_sound("clock_s", 0);

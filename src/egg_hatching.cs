@@ -127,7 +127,7 @@ public class egg_hatching : MonoBehaviour {
 		// The lower bound keeps j from going below 0 when the value is read.
 		if (j >=1 && j <= 20) {
 			j = j - 1;
-			Debug.Log (i);
+			Debug.Log (j);
 			GameObject.Find ("humi_count").GetComponent<SpriteRenderer> ().sprite = humi_counter [j];
 		}
 	}

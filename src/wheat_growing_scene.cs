@@ -71,6 +71,7 @@ public class wheat_growing_scene : MonoBehaviour
 		// The second tractor starts 1.8 s after the fifth burst of the first, and its bursts use
 		// mud_6 to mud_10.
 		GameObject.Find("tract_body_2").GetComponent<Animator>().enabled = true;
+		yield return new WaitForSeconds(2f);
 		torvatro.Config.action_particle("mud_6",1);
 		yield return new WaitForSeconds(1.5f);
 		torvatro.Config.action_particle("mud_7",1);
@@ -148,7 +149,7 @@ public class wheat_growing_scene : MonoBehaviour
 		torvatro.Config.play_sound("tractor_s",0);
 		yield return new WaitForSeconds(0.5f);
 		
-		// The whole stage lasts a little over 40 s before the seeding scene loads.
+		// The whole stage lasts about 50 s before the seeding scene loads.
 		Application.LoadLevel("wheat_growing_scene_seeding");
 	}
 }

@@ -280,7 +280,7 @@ namespace UnityEngine
 		internal static KeyCode? held;
 		public static Vector3 mousePosition { get; internal set; }
 
-		public static bool GetKey(KeyCode key) => held == key;
+		public static bool GetKeyDown(KeyCode key) => held == key;
 	}
 
 	public static class Time

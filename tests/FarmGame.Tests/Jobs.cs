@@ -330,7 +330,7 @@ namespace FarmGame.Tests
 			Player.Wait(2);
 			Tap("oven_btn", "start_timer", 5);
 
-			Assert.InRange(Countdown(), 7f, 8f);
+			Assert.InRange(Countdown(), 5.8f, 6f);
 			Player.Wait(16);
 			Assert.True(Saw("banner Right"));
 			Assert.Equal(new[] { "chicken_boiling_scene", "LoadingScene", "chicken_masala_scene" }, Scenes());
@@ -376,8 +376,10 @@ namespace FarmGame.Tests
 			Player.Wait(2);
 			Tap("on_btn", "grill_on", 5);
 
-			Assert.InRange(Countdown(), 16f, 18f);
+			// The count goes down by the seconds gone, and the bell rings as it ends.
+			Assert.InRange(Countdown(), 14.9f, 15.1f);
 			Player.Wait(37);
+			Assert.Equal(20, At("sound bell on") - At("sound fire_s on"), 1);
 			Assert.Equal(new[] { "chicken_making_scene", "LoadingScene", "pizza_topping_scene" }, Scenes());
 		}
 
