@@ -27,12 +27,12 @@ public class chicken_feeding_scene : MonoBehaviour {
 		// Waits out the 2 second slide-in before the title animates and its sound plays.
 		yield return new WaitForSeconds(2f);
 		Config.play_sound("title_s", 1);
-		(GameObject.Find("title").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("title").GetComponent<Animator>().enabled = true;
 		
 		// The title animation runs for 1.5 seconds and is then disabled before the title slides
 		// back up.
 		yield return new WaitForSeconds(1.5f);
-		(GameObject.Find("title").GetComponent("Animator") as Animator).enabled = false;
+		GameObject.Find("title").GetComponent<Animator>().enabled = false;
 		iTween.MoveTo(GameObject.Find("title"),
 				iTween.Hash("y", 4.66f, "islocal", true, "time", 1f, "easeType", iTween.EaseType.linear));
 		
@@ -44,20 +44,20 @@ public class chicken_feeding_scene : MonoBehaviour {
 		yield return new WaitForSeconds(2f);
 		
 		Config.play_sound("two_month", 1);
-		(GameObject.Find("2_month").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("2_month").GetComponent<Animator>().enabled = true;
 		
 		yield return new WaitForSeconds(1.5f);
-		(GameObject.Find("2_month").GetComponent("Animator") as Animator).enabled = false;
+		GameObject.Find("2_month").GetComponent<Animator>().enabled = false;
 		iTween.MoveTo(GameObject.Find("2_month"),
 				iTween.Hash("y", 5.5f, "islocal", true, "time", 2f, "easeType", iTween.EaseType.linear));
 		
 		// This wait is 1.5 seconds, shorter than the 2 second exit tween, so the hand prompt shows
 		// while the banner is still leaving.
 		yield return new WaitForSeconds(1.5f);
-		(GameObject.Find("hand").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("hand").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = true;
-		(GameObject.Find("wheat_pack").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("wheat_pack").GetComponent("tk2dButton") as tk2dButton).enabled = true;
+		GameObject.Find("hand").GetComponent<Animator>().enabled = true;
+		GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("wheat_pack").GetComponent<Animator>().enabled = true;
+		GameObject.Find("wheat_pack").GetComponent<tk2dButton>().enabled = true;
 	}
 		
 	void Update()
@@ -72,10 +72,10 @@ public class chicken_feeding_scene : MonoBehaviour {
 	/// </summary>
 	IEnumerator wheat_through()
 	{
-		(GameObject.Find("hand").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("hand").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = false;
-		(GameObject.Find("wheat_pack").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("wheat_pack").GetComponent("tk2dButton") as tk2dButton).enabled = false;
+		GameObject.Find("hand").GetComponent<Animator>().enabled = false;
+		GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
+		GameObject.Find("wheat_pack").GetComponent<Animator>().enabled = false;
+		GameObject.Find("wheat_pack").GetComponent<tk2dButton>().enabled = false;
 		
 		// The pack's animator and button are off before it moves, so a second tap cannot start
 		// this again mid-sequence.
@@ -95,10 +95,10 @@ public class chicken_feeding_scene : MonoBehaviour {
 		// Disable, Rebind, Play, then enable restarts the state from the start even if the
 		// animator already stood in it.
 		Config.play_sound("dropping_s", 1);
-		(GameObject.Find("wheat_pack").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("wheat_pack").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("wheat_pack").GetComponent("Animator") as Animator).Play ("throughing");
-		(GameObject.Find("wheat_pack").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("wheat_pack").GetComponent<Animator>().enabled = false;
+		GameObject.Find("wheat_pack").GetComponent<Animator>().Rebind ();
+		GameObject.Find("wheat_pack").GetComponent<Animator>().Play ("throughing");
+		GameObject.Find("wheat_pack").GetComponent<Animator>().enabled = true;
 		Config.action_particle("wheat_part", 1);
 
 		// The three wheat ScaleTo calls are spaced 1.3 seconds apart while each takes 2 seconds,
@@ -127,7 +127,7 @@ public class chicken_feeding_scene : MonoBehaviour {
 		Config.play_sound("dropping_s", 0);
 		Config.action_particle("wheat_part", 0);
 
-		(GameObject.Find("wheat_pack").GetComponent("Animator") as Animator).enabled = false;
+		GameObject.Find("wheat_pack").GetComponent<Animator>().enabled = false;
 		
 		yield return new WaitForSeconds(0.5f);
 		
@@ -148,29 +148,29 @@ public class chicken_feeding_scene : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("chicken"),
 				iTween.Hash("x", -8.95f, "islocal", true, "time", 6f, "easeType", iTween.EaseType.linear));
 		
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).Play ("waliking_chick");
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("chicken").GetComponent<Animator>().enabled = false;
+		GameObject.Find("chicken").GetComponent<Animator>().Rebind ();
+		GameObject.Find("chicken").GetComponent<Animator>().Play ("waliking_chick");
+		GameObject.Find("chicken").GetComponent<Animator>().enabled = true;
 		
 		yield return new WaitForSeconds(6f);
 		
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).Play ("chick");
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("chicken").GetComponent<Animator>().enabled = false;
+		GameObject.Find("chicken").GetComponent<Animator>().Rebind ();
+		GameObject.Find("chicken").GetComponent<Animator>().Play ("chick");
+		GameObject.Find("chicken").GetComponent<Animator>().enabled = true;
 
 		// After 2 seconds the "warm_1" sprite is hidden, before the chicken switches to
 		// "warm_walk".
 		yield return new WaitForSeconds(2f);
 		
-		(GameObject.Find("warm_1").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = false;
+		GameObject.Find("warm_1").GetComponent<SpriteRenderer>().enabled = false;
 		yield return new WaitForSeconds(1.25f);
 		
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).Play ("warm_walk");
-		(GameObject.Find("chicken").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("chicken").GetComponent<Animator>().enabled = false;
+		GameObject.Find("chicken").GetComponent<Animator>().Rebind ();
+		GameObject.Find("chicken").GetComponent<Animator>().Play ("warm_walk");
+		GameObject.Find("chicken").GetComponent<Animator>().enabled = true;
 		
 		
 		iTween.MoveTo(GameObject.Find("chicken"),
@@ -181,10 +181,10 @@ public class chicken_feeding_scene : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("chicken_2"),
 				iTween.Hash("x", -6.41f, "islocal", true, "time", 7f, "easeType", iTween.EaseType.linear));
 		
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).Play ("waliking_chick");
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("chicken_2").GetComponent<Animator>().enabled = false;
+		GameObject.Find("chicken_2").GetComponent<Animator>().Rebind ();
+		GameObject.Find("chicken_2").GetComponent<Animator>().Play ("waliking_chick");
+		GameObject.Find("chicken_2").GetComponent<Animator>().enabled = true;
 		
 		yield return new WaitForSeconds(7f);
 		
@@ -193,28 +193,28 @@ public class chicken_feeding_scene : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("chicken"),
 				iTween.Hash("y", -0.1f, "islocal", true, "time", 3f, "easeType", iTween.EaseType.linear));
 		
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).Play ("eating");
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("chicken_2").GetComponent<Animator>().enabled = false;
+		GameObject.Find("chicken_2").GetComponent<Animator>().Rebind ();
+		GameObject.Find("chicken_2").GetComponent<Animator>().Play ("eating");
+		GameObject.Find("chicken_2").GetComponent<Animator>().enabled = true;
 		
 		
 		yield return new WaitForSeconds(2.5f);
 		
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).Play ("waliking_chick");
-		(GameObject.Find("chicken_2").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("chicken_2").GetComponent<Animator>().enabled = false;
+		GameObject.Find("chicken_2").GetComponent<Animator>().Rebind ();
+		GameObject.Find("chicken_2").GetComponent<Animator>().Play ("waliking_chick");
+		GameObject.Find("chicken_2").GetComponent<Animator>().enabled = true;
 		
 		// The night fade on "black" starts together with this move, and both get the 2 seconds
 		// before the next scene loads.
 		iTween.MoveTo(GameObject.Find("chicken_2"),
 			iTween.Hash("y", -1f, "islocal", true, "time", 2f, "easeType", iTween.EaseType.linear));
 		
-		(GameObject.Find("black").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("black").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("black").GetComponent("Animator") as Animator).Play ("night");
-		(GameObject.Find("black").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("black").GetComponent<Animator>().enabled = true;
+		GameObject.Find("black").GetComponent<Animator>().Rebind ();
+		GameObject.Find("black").GetComponent<Animator>().Play ("night");
+		GameObject.Find("black").GetComponent<Animator>().enabled = true;
 		
 		yield return new WaitForSeconds(2f);
 		// The next scene opens by playing "day" on its own "black" object.

@@ -9,10 +9,10 @@ using torvatro;
 public class chicken_feeding_scene_2 : MonoBehaviour {
 
 	IEnumerator Start () {
-		(GameObject.Find("black").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("black").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("black").GetComponent("Animator") as Animator).Play ("day");
-		(GameObject.Find("black").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("black").GetComponent<Animator>().enabled = true;
+		GameObject.Find("black").GetComponent<Animator>().Rebind ();
+		GameObject.Find("black").GetComponent<Animator>().Play ("day");
+		GameObject.Find("black").GetComponent<Animator>().enabled = true;
 		
 		// Waits 2 seconds for the "day" fade-in before the banner slides in.
 		yield return new WaitForSeconds(2f);
@@ -22,11 +22,11 @@ public class chicken_feeding_scene_2 : MonoBehaviour {
 		yield return new WaitForSeconds(1.5f);
 		
 		Config.play_sound("four_month", 1);
-		(GameObject.Find("4_months").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("4_months").GetComponent<Animator>().enabled = true;
 		
 		yield return new WaitForSeconds(1.5f);
 		
-		(GameObject.Find("4_months").GetComponent("Animator") as Animator).enabled = false;
+		GameObject.Find("4_months").GetComponent<Animator>().enabled = false;
 		iTween.MoveTo(GameObject.Find("4_months"),
 				iTween.Hash("y", 4.66f, "islocal", true, "time", 1f, "easeType", iTween.EaseType.linear));
 		
@@ -45,10 +45,10 @@ public class chicken_feeding_scene_2 : MonoBehaviour {
 		// After 4 + 14 = 18 seconds "night" starts, and gets 2 seconds before the next scene loads.
 		yield return new WaitForSeconds(14f);
 		
-		(GameObject.Find("black").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("black").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("black").GetComponent("Animator") as Animator).Play ("night");
-		(GameObject.Find("black").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("black").GetComponent<Animator>().enabled = true;
+		GameObject.Find("black").GetComponent<Animator>().Rebind ();
+		GameObject.Find("black").GetComponent<Animator>().Play ("night");
+		GameObject.Find("black").GetComponent<Animator>().enabled = true;
 		
 		yield return new WaitForSeconds(2f);
 		Application.LoadLevel("chicken_feeding_scene_3");

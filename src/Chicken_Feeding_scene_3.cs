@@ -9,10 +9,10 @@ using torvatro;
 public class chicken_feeding_scene_3 : MonoBehaviour {
 
 	IEnumerator Start () {
-		(GameObject.Find("black").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("black").GetComponent("Animator") as Animator).Rebind ();
-		(GameObject.Find("black").GetComponent("Animator") as Animator).Play ("day");
-		(GameObject.Find("black").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("black").GetComponent<Animator>().enabled = true;
+		GameObject.Find("black").GetComponent<Animator>().Rebind ();
+		GameObject.Find("black").GetComponent<Animator>().Play ("day");
+		GameObject.Find("black").GetComponent<Animator>().enabled = true;
 		
 		yield return new WaitForSeconds(2f);
 		iTween.MoveTo(GameObject.Find("6_months"),
@@ -21,11 +21,11 @@ public class chicken_feeding_scene_3 : MonoBehaviour {
 		yield return new WaitForSeconds(1.5f);
 		
 		Config.play_sound("six_month", 1);
-		(GameObject.Find("6_months").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("6_months").GetComponent<Animator>().enabled = true;
 		
 		yield return new WaitForSeconds(1.5f);
 		
-		(GameObject.Find("6_months").GetComponent("Animator") as Animator).enabled = false;
+		GameObject.Find("6_months").GetComponent<Animator>().enabled = false;
 		iTween.MoveTo(GameObject.Find("6_months"),
 				iTween.Hash("y", 4.66f, "islocal", true, "time", 1f, "easeType", iTween.EaseType.linear));
 		

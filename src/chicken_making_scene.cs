@@ -23,11 +23,11 @@ public class chicken_making_scene : MonoBehaviour {
 		
 		yield return new WaitForSeconds(1.5f);
 		Config.play_sound("title_s", 1);
-		(GameObject.Find("title").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("title").GetComponent<Animator>().enabled = true;
 		
 		yield return new WaitForSeconds(1.5f);
 		
-		(GameObject.Find("title").GetComponent("Animator") as Animator).enabled = false;
+		GameObject.Find("title").GetComponent<Animator>().enabled = false;
 		iTween.MoveTo(GameObject.Find("title"),
 				iTween.Hash("x", 0f, "y", 4.16f, "islocal", true, "time", 1.5f, "easeType", iTween.EaseType.linear));
 		
@@ -46,15 +46,15 @@ public class chicken_making_scene : MonoBehaviour {
 		// enabled so it can be tapped.
 		Config.play_sound("belt_s", 0);
 		
-		(GameObject.Find("piece_1").GetComponent("BoxCollider") as BoxCollider).enabled = true;
+		GameObject.Find("piece_1").GetComponent<BoxCollider>().enabled = true;
 
-		(GameObject.Find("hand_4").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("hand_4").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = true;
-		(GameObject.Find("bolt_1").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("bolt_2").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("bolt_3").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("bolt_4").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("lines").GetComponent("Animator") as Animator).enabled = false;
+		GameObject.Find("hand_4").GetComponent<Animator>().enabled = true;
+		GameObject.Find("hand_4").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("bolt_1").GetComponent<Animator>().enabled = false;
+		GameObject.Find("bolt_2").GetComponent<Animator>().enabled = false;
+		GameObject.Find("bolt_3").GetComponent<Animator>().enabled = false;
+		GameObject.Find("bolt_4").GetComponent<Animator>().enabled = false;
+		GameObject.Find("lines").GetComponent<Animator>().enabled = false;
 		
 	}
 	
@@ -86,28 +86,28 @@ public class chicken_making_scene : MonoBehaviour {
 		// Starts the countdown in Update.
 		stop = true;
 		
-		(GameObject.Find("on_light").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = true;
+		GameObject.Find("on_light").GetComponent<SpriteRenderer>().enabled = true;
 
-		(GameObject.Find("on_btn").GetComponent("Animator") as Animator).enabled = false;
-		(GameObject.Find("on_btn").GetComponent("tk2dButton") as tk2dButton).enabled = false;
+		GameObject.Find("on_btn").GetComponent<Animator>().enabled = false;
+		GameObject.Find("on_btn").GetComponent<tk2dButton>().enabled = false;
 		// The button is disabled first, so this 0.1 second press-in cannot be triggered again.
 		iTween.MoveTo(GameObject.Find("on_btn"),
 				iTween.Hash("x", 2.53f, "y", -1.26f, "islocal", true, "time", 0.1f, "easeType", iTween.EaseType.linear));
 		
 		Config.play_sound("fire_s", 1);
 		
-		(GameObject.Find("fire_1").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = true;
-		(GameObject.Find("fire_1").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("fire_light1").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = true;
-		(GameObject.Find("fire_2").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = true;
-		(GameObject.Find("fire_2").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("fire_light2").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = true;
-		(GameObject.Find("fire_3").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = true;
-		(GameObject.Find("fire_3").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("fire_light3").GetComponent("SpriteRenderer") as SpriteRenderer).enabled = true;
+		GameObject.Find("fire_1").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("fire_1").GetComponent<Animator>().enabled = true;
+		GameObject.Find("fire_light1").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("fire_2").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("fire_2").GetComponent<Animator>().enabled = true;
+		GameObject.Find("fire_light2").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("fire_3").GetComponent<SpriteRenderer>().enabled = true;
+		GameObject.Find("fire_3").GetComponent<Animator>().enabled = true;
+		GameObject.Find("fire_light3").GetComponent<SpriteRenderer>().enabled = true;
 		
-		(GameObject.Find("grilled_piece_1").GetComponent("Animator") as Animator).enabled = true;
-		(GameObject.Find("grilled_piece_2").GetComponent("Animator") as Animator).enabled = true;
+		GameObject.Find("grilled_piece_1").GetComponent<Animator>().enabled = true;
+		GameObject.Find("grilled_piece_2").GetComponent<Animator>().enabled = true;
 		
 		// Keeps the fire running as long as the 20 second countdown.
 		yield return new WaitForSeconds(20f);

@@ -55,12 +55,6 @@ namespace UnityEngine
 			return (T)GetComponent(typeof(T));
 		}
 
-		public Component GetComponent(string type)
-		{
-			var found = Player.ComponentType(type);
-			return found == null ? null : GetComponent(found);
-		}
-
 		/// <summary>
 		/// A stand-in's component (Animator, SpriteRenderer, …) is made, enabled, the first time it is
 		/// asked for; a script of the game is there only once it was added.
