@@ -7,10 +7,10 @@ using System.Collections;
 /// </summary>
 public class chicken_boiling_scene : MonoBehaviour {
 	public tk2dTextMesh textArea;
-	bool stop=false;
-	bool timer=false;
+	bool counting=false;
+	bool timer_played=false;
 	/// <summary>
-	/// Countdown starts at 10 and ticks only after stop becomes true.
+	/// Countdown starts at 10 and ticks only after counting becomes true.
 	/// </summary>
 	float time=10f;
 
@@ -34,15 +34,15 @@ public class chicken_boiling_scene : MonoBehaviour {
 
 	void Update(){
 		// The step is the frame's time, so 10 takes 10 s at any frame rate.
-		if (stop && time>=0.01) {
+		if (counting && time>=0.01) {
 			time -= Time.deltaTime;
 			textArea.text = time.ToString ();
 		}
-		// Once time reaches zero this branch runs once: timer keeps it from playing "timer" again
-		// each later frame.
-		if (time <= 0 && !timer) {
+		// Once time reaches zero this branch runs once: timer_played keeps it from playing "timer"
+		// again each later frame.
+		if (time <= 0 && !timer_played) {
 			Debug.Log ("soundplay");
-			timer = true;
+			timer_played = true;
 			torvatro.Config.play_sound ("timer", 1);
 		}
 	}
@@ -66,8 +66,8 @@ public class chicken_boiling_scene : MonoBehaviour {
 		yield return new WaitForSeconds (0.8f);
 		GameObject.Find ("boiling_water").GetComponent<Animator> ().enabled = true;
 		torvatro.Config.play_sound ("boiling_s", 1);
-		// Setting stop starts the countdown in Update.
-		stop = true;
+		// Setting counting starts the countdown in Update.
+		counting = true;
 		// The bell rings as the countdown ends, and scene 14 follows 1.5 s later.
 		yield return new WaitForSeconds (10f);
 		torvatro.Config.action_particle ("hit_2", 1);

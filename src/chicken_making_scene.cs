@@ -11,9 +11,9 @@ using torvatro;
 public class chicken_making_scene : MonoBehaviour {
 
 	public tk2dTextMesh textArea;
-	bool stop;
+	bool counting;
 	/// <summary>
-	/// Countdown start value in seconds; Update shows it once stop is true.
+	/// Countdown start value in seconds; Update shows it once counting is true.
 	/// </summary>
 	float time = 20f;
 	IEnumerator Start () {
@@ -62,7 +62,7 @@ public class chicken_making_scene : MonoBehaviour {
 	void Update () {
 		
 		// Ticks by the frame's time, so the 20 goes down in 20 seconds at any frame rate.
-		if(stop && time >= 0.01)
+		if(counting && time >= 0.01)
 		{
 			time-=Time.deltaTime;
 			// Float steps give long decimals in the text, and the count stops once time drops below
@@ -84,7 +84,7 @@ public class chicken_making_scene : MonoBehaviour {
 		Config.play_sound("clock_s", 1);
 		
 		// Starts the countdown in Update.
-		stop = true;
+		counting = true;
 		
 		GameObject.Find("on_light").GetComponent<SpriteRenderer>().enabled = true;
 

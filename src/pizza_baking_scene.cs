@@ -5,10 +5,10 @@ public class pizza_baking_scene : MonoBehaviour
 {
 	/// <summary>
 	/// Countdown shown to the player. It starts at 20 and counts down only after oven_start sets
-	/// stop.
+	/// counting.
 	/// </summary>
 	private float time=20.00f;
-	private bool stop;
+	private bool counting;
 	public tk2dTextMesh textArea;
 	/// <summary>
 	/// Intro runs for 1.5 + 1.5 + 1.5 = 4.5 s, and the oven button is shown and enabled only at the
@@ -37,7 +37,7 @@ public class pizza_baking_scene : MonoBehaviour
 
 		torvatro.Config.play_sound ("oven_s", 1);
 		// Starts the countdown in Update.
-		stop = true;
+		counting = true;
 		GameObject.Find("oven_btn").GetComponent<Animator>().enabled = false;
 		GameObject.Find("oven_light").GetComponent<SpriteRenderer>().enabled = true;
 		GameObject.Find("light").GetComponent<Animator>().enabled = true;
@@ -62,7 +62,7 @@ public class pizza_baking_scene : MonoBehaviour
 	{
 		// Subtracts 0.01 on each frame, not per second, so the display reaches zero after about
 		// 2000 frames. It stops once the value falls below 0.01.
-		if(stop==true)
+		if(counting==true)
 		{
 			if(time>=0.01)
 			{
